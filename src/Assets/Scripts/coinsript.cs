@@ -1,0 +1,27 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class coinsript : MonoBehaviour
+{
+    public GameObject coins;
+    public static int coinsCollected;
+
+    void Start()
+    {
+        coinsCollected = 0;
+    }
+
+    IEnumerator OnTriggerEnter(Collider collision)
+    {
+        if (collision.gameObject.tag == "coincount")
+        {
+            coinsCollected++;
+            coins.GetComponent<TextMesh>().text = " " + Mathf.Round(coinsCollected).ToString();
+            collision.gameObject.SetActive(false);
+            yield return new WaitForSeconds(5);
+            collision.gameObject.SetActive(true);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class startpage : MonoBehaviour {
+
+    public GameObject start;
+    public GameObject design;
+
+
+    public virtual void OnCollisionEnter(Collision coll)
+    {
+
+        if (coll.gameObject.tag == "SP")
+        {
+            start.SetActive(true);
+
+            Behaviour d = (Behaviour)design.GetComponent("ralridor run");
+            d.enabled = false;
+        }
+    }
+
+
+
+}
