@@ -13,7 +13,7 @@ public class startpage : MonoBehaviour {
         {
             start.SetActive(true);
 
-            Behaviour d = (Behaviour)design.GetComponent("ralridor run");
+            Behaviour d = (Behaviour)design.GetComponent("ralridor");
             d.enabled = false;
         }
     }
