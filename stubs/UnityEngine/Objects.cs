@@ -83,14 +83,14 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        public bool started;
+        internal bool started;
 
         public static void print(object message)
         {
             Debug.Log(message);
         }
 
-        public void Call(string methodName, object value = null)
+        internal void Call(string methodName, object value = null)
         {
             MethodInfo m = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             if (m == null) return;
@@ -114,7 +114,6 @@ namespace UnityEngine
         public Vector3 eulerAngles
         {
             get { return new Vector3(Mathf.Repeat(angles.x, 360), Mathf.Repeat(angles.y, 360), Mathf.Repeat(angles.z, 360)); }
-            set { angles = value; }
         }
 
         public void Rotate(float x, float y, float z)

@@ -50,7 +50,7 @@ namespace UnityEngine
             }
         }
 
-        public static void Run(IEnumerator e)
+        internal static void Run(IEnumerator e)
         {
             if (e.MoveNext()) routines.Add((e, clock + ((e.Current as WaitForSeconds)?.seconds ?? 0)));
         }
@@ -165,7 +165,7 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static int next = -1;
+        internal static int next = -1;
 
         public static void LoadLevel(int index)
         {
