@@ -45,10 +45,10 @@ namespace UnityEngine
 
     public struct Quaternion
     {
-        public float x;
-        public float y;
-        public float z;
-        public float w;
+        float x;
+        float y;
+        float z;
+        float w;
 
         // Turns about z, then x, then y, as Unity does.
         public static Quaternion Euler(float x, float y, float z)
@@ -79,14 +79,14 @@ namespace UnityEngine
 
     public static class Mathf
     {
-        public const float Rad2Deg = (float)(180 / Math.PI);
+        internal const float Rad2Deg = (float)(180 / Math.PI);
 
         public static float Round(float f)
         {
             return (float)Math.Round(f);
         }
 
-        public static float Repeat(float t, float length)
+        internal static float Repeat(float t, float length)
         {
             return t - (float)Math.Floor(t / length) * length;
         }

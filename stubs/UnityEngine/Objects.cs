@@ -20,7 +20,7 @@ namespace UnityEngine
     public class GameObject : Object
     {
         public string tag = "Untagged";
-        public bool activeSelf = true;
+        bool activeSelf = true;
         public Transform transform;
         public List<Component> components = new List<Component>();
 
