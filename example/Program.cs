@@ -5,6 +5,8 @@ using UnityEngine;
 
 static class Program
 {
+    const string Usage = "commands: click NAME, swipe NAME DX DY, key Up|Down|Left|Right, hit NAME OTHER, wait SECONDS, show";
+
     static void Main()
     {
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
@@ -15,7 +17,15 @@ static class Program
         while ((line = Console.ReadLine()) != null)
         {
             string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-            if (w.Length > 0) Do(w);
+            if (w.Length == 0) continue;
+            try
+            {
+                Do(w);
+            }
+            catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException)
+            {
+                Console.WriteLine(Usage);
+            }
         }
         PlayerPrefs.Save();
     }
@@ -38,12 +48,13 @@ static class Program
             }
             case "swipe":
             {
+                Vector3 d = new Vector3(float.Parse(w[2]), float.Parse(w[3]), 0);
                 GameObject o = Find(w[1]);
                 if (o == null) return;
                 bool touched = Touchable(o);
                 if (touched) Mouse(o, true);
                 PlayerLoop.Frame();
-                Input.mousePosition += new Vector3(float.Parse(w[2]), float.Parse(w[3]), 0);
+                Input.mousePosition += d;
                 if (touched) Mouse(o, false);
                 PlayerLoop.Frame();
                 break;
@@ -72,7 +83,7 @@ static class Program
                 Show();
                 break;
             default:
-                Console.WriteLine("commands: click NAME, swipe NAME DX DY, key Up|Down|Left|Right, hit NAME OTHER, wait SECONDS, show");
+                Console.WriteLine(Usage);
                 break;
         }
     }

@@ -11,7 +11,7 @@ public class trackchange : MonoBehaviour {
     // Update is called once per frame
     public virtual void Update () {
         track.transform.position += Vector3.forward * 0.4f;
-   if (!(transform.position.z < -315))
+   if (track.transform.position.z < -315)
         {
             Vector3 position = track.transform.position;
             position.z = -53;

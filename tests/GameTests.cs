@@ -209,7 +209,7 @@ public class GameTests
     {
         string[] s = Screens(Play(Run + "wait 1; click pause; wait 2; click resume; show; click pause; show; click settings; show"));
         Assert.Null(Line(s[1], "pauseOverlay"));
-        Assert.StartsWith("track (0.00, 0.00, -375.20)", Line(s[1], "track"));
+        Assert.StartsWith("track (0.00, 0.00, -28.60)", Line(s[1], "track"));
         Assert.EndsWith("text \"6\"", Line(s[1], "distance"));
         Assert.DoesNotContain("off:", Line(s[1], "panda"));
         Assert.NotNull(Line(s[2], "resume"));
@@ -249,21 +249,22 @@ public class GameTests
     public void TrackMovesAndPickupsAndSnowmenSpin()
     {
         string[] s = Screens(Play(Run + "wait 1; show; wait 3; show"));
-        Assert.StartsWith("track (0.00, 0.00, -375.60)", Line(s[1], "track"));
+        Assert.StartsWith("track (0.00, 0.00, -29.00)", Line(s[1], "track"));
         Assert.EndsWith("(305.00, 0.00, 0.00)", Line(s[1], "coin1"));
         Assert.EndsWith("(0.00, 305.00, 0.00)", Line(s[1], "pot1"));
         Assert.EndsWith("(305.00, 0.00, 0.00)", Line(s[1], "coin2"));
         Assert.EndsWith("(0.00, 30.50, 0.00)", Line(s[1], "tree"));
         Assert.EndsWith("(0.00, 293.00, 0.00)", Line(s[1], "snow"));
         Assert.EndsWith("(0.00, 67.00, 0.00)", Line(s[1], "snowman"));
-        Assert.StartsWith("track (0.00, 0.00, -53.00)", Line(s[2], "track"));
+        Assert.StartsWith("track (0.00, 0.00, 43.00)", Line(s[2], "track"));
     }
 
     [Fact]
     public void ClicksNeedAnActiveObjectInTheLevel()
     {
-        string output = Play("click level1; click nothing; show");
-        Assert.Contains("no nothing in level 0\n", output);
+        string output = Play("click level1; click nothing; swipe play x 0; key foo; show");
+        Assert.Contains("no nothing in level 0\ncommands: click NAME, swipe NAME DX DY, key Up|Down|Left|Right, hit NAME OTHER, wait SECONDS, show\ncommands:", output);
+        Assert.Contains("-- level 0,", output);
         Assert.DoesNotContain("level 1", output);
     }
 }
