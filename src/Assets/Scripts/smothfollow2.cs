@@ -25,19 +25,18 @@ public class smothfollow2 : MonoBehaviour
         if (initialized == 1)
         {
             if (!target) return;
-            float d = target.eulerAngles.y - baseYaw;
-            float s = target.position.y + height;
-            float v = transform.eulerAngles.y;
-            float x = transform.position.y;
-            v = Mathf.LerpAngle(v, d, rotationDamping * Time.deltaTime);
-            x = Mathf.Lerp(x, s, heightDamping * Time.deltaTime);
-            Quaternion y = Quaternion.Euler(0, v, 0);
+            float wantedRotationAngle = target.eulerAngles.y - baseYaw;
+            float wantedHeight = target.position.y + height;
+            float currentRotationAngle = transform.eulerAngles.y;
+            float currentHeight = transform.position.y;
+            currentRotationAngle = Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
+            currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
+            Quaternion currentRotation = Quaternion.Euler(0, currentRotationAngle, 0);
             transform.position = target.position;
-            transform.position -= y * Vector3.forward * distance;
-            float z = x;
-            Vector3 _seta = transform.position;
-            _seta.y = z;
-            transform.position = _seta;
+            transform.position -= currentRotation * Vector3.forward * distance;
+            Vector3 position = transform.position;
+            position.y = currentHeight;
+            transform.position = position;
             transform.LookAt(target);
         }
 
