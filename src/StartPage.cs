@@ -13,8 +13,7 @@ public class startpage : MonoBehaviour {
         {
             start.SetActive(true);
 
-            Behaviour d = (Behaviour)design.GetComponent("ralridor");
-            d.enabled = false;
+            ((Behaviour)design.GetComponent("ralridor")).enabled = false;
         }
     }
 

@@ -28,8 +28,7 @@ public class swipebutton : MonoBehaviour {
         sound.SetActive(true);
         visible.SetActive(true);
         panda.GetComponent<Animation>().enabled = true;
-        Behaviour d = (Behaviour)acce2.GetComponent("distance");
-        d.enabled = true;
+        ((Behaviour)acce2.GetComponent("distance")).enabled = true;
         coin.SetActive(true);
         distance.SetActive(true);
         coinname.SetActive(true);

@@ -31,12 +31,9 @@ public class GameOverHandler : MonoBehaviour
             bgsound.GetComponent<AudioSource>().Stop();
             swipeplane.SetActive(false);
             coll.gameObject.SetActive(false);
-            MonoBehaviour d3 = (MonoBehaviour)design.GetComponent("trackmove");
-            d3.enabled = false;
-            MonoBehaviour d4 = (MonoBehaviour)design1.GetComponent("trackmove1");
-            d4.enabled = false;
-            MonoBehaviour d5 = (MonoBehaviour)design2.GetComponent("distance");
-            d5.enabled = false;
+            ((MonoBehaviour)design.GetComponent("trackmove")).enabled = false;
+            ((MonoBehaviour)design1.GetComponent("trackmove1")).enabled = false;
+            ((MonoBehaviour)design2.GetComponent("distance")).enabled = false;
             pause.GetComponent<Collider>().enabled = false;
             yield return new WaitForSeconds(0.50f);
             gameover.SetActive(true);

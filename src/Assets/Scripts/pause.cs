@@ -28,8 +28,7 @@ public class pause : MonoBehaviour
         distancename.SetActive(false);
         potcount.SetActive(false);
         panda.GetComponent<Animation>().enabled = false;
-        MonoBehaviour d = (MonoBehaviour)acce2.GetComponent("distance");
-        d.enabled = false;
+        ((MonoBehaviour)acce2.GetComponent("distance")).enabled = false;
     }
 
     void Start()

@@ -25,8 +25,7 @@ public class resume : MonoBehaviour
         sound.SetActive(true);
         visible.SetActive(true);
         panda.GetComponent<Animation>().enabled = true;
-        MonoBehaviour d = (MonoBehaviour)acce2.GetComponent("distance");
-        d.enabled = true;
+        ((MonoBehaviour)acce2.GetComponent("distance")).enabled = true;
         coin.SetActive(true);
         distance.SetActive(true);
         coinname.SetActive(true);

@@ -17,8 +17,7 @@ public class settings : MonoBehaviour
         pause.SetActive(false);
         santarunnew6.SetActive(false);
         panda.GetComponent<Animation>().enabled = false;
-        MonoBehaviour d = (MonoBehaviour)acce2.GetComponent("distance");
-        d.enabled = false;
+        ((MonoBehaviour)acce2.GetComponent("distance")).enabled = false;
     }
 
     void Start()
