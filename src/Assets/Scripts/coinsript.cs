@@ -13,15 +13,15 @@ public class coinsript : MonoBehaviour
         coinsCollected = 0;
     }
 
-    IEnumerator OnTriggerEnter(Collider collision)
+    IEnumerator OnTriggerEnter(Collider coll)
     {
-        if (collision.gameObject.tag == "coincount")
+        if (coll.gameObject.tag == "coincount")
         {
             coinsCollected++;
             coins.GetComponent<TextMesh>().text = " " + Mathf.Round(coinsCollected).ToString();
-            collision.gameObject.SetActive(false);
+            coll.gameObject.SetActive(false);
             yield return new WaitForSeconds(5);
-            collision.gameObject.SetActive(true);
+            coll.gameObject.SetActive(true);
         }
     }
 }
